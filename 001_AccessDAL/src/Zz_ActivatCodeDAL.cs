@@ -60,6 +60,29 @@ namespace AccessDAL
             return list;
         }
 
+        //查询有效期超两天的数据
+        public IList<Zz_ActivatCode> GetCodesByQualification()
+        {
+            string sql = "select * from zz_ActivatCode where datediff('d', IssuanceTime, date())>2";
+            System.Collections.Generic.IList<Zz_ActivatCode> list = new System.Collections.Generic.List<Zz_ActivatCode>();
+            try
+            {
+                using (OleDbDataReader reader = AccessHelper.GetReader(sql))
+                {
+                    while (reader.Read() && !reader.IsClosed)
+                    {
+                        list.Add(new Zz_ActivatCode(reader));
+                    }
+                    reader.Close();
+                }
+            }
+            catch (Exception e)
+            {
+                string a = e.Message;
+            }
+            return list;
+        }
+
         public Zz_ActivatCode GetCodeById(string logInId, string code)
         {
             string sql = "select * from zz_ActivatCode where ToUsersCode=@ToUsersCode and ActivatCode=@ActivatCode and IsAlive=1";

@@ -23,7 +23,7 @@ namespace AccessDAL
         /// </summary>
         public int AddZz_UsersGetIdentity(Zz_Users item)
         {
-            string sql = "insert into zz_Users(ID, UserName, UserPwd, UserRoleId, UserLogid, UserStateId, LastLoginTime, LastLoginIP, LoginTimes, RegTime, RegIP, Golds, MessageCount, Question, Answer) values(@ID, @UserName, @UserPwd, @UserRoleId, @UserLogid, @UserStateId, @LastLoginTime, @LastLoginIP, @LoginTimes, @RegTime, @RegIP, @Golds, @MessageCount, @Question, @Answer)";
+            string sql = "insert into zz_Users(ID, UserName, UserPwd, UserRolesId, UserLogid, UserStateId, LastLoginTime, LastLoginIP, LoginTimes, RegTime, RegIP, Golds, MessageCount, Question, Answer) values(@ID, @UserName, @UserPwd, @UserRoleId, @UserLogid, @UserStateId, @LastLoginTime, @LastLoginIP, @LoginTimes, @RegTime, @RegIP, @Golds, @MessageCount, @Question, @Answer)";
             OleDbParameter[] pms = new OleDbParameter[]{
 					new OleDbParameter("@ID", item.ID), 
 					new OleDbParameter("@UserName", item.UserName), 
