@@ -80,7 +80,7 @@ namespace BackEnd.Tests
                         writer.WriteLine("354 go on");
                         for (line = reader.ReadLine(); line != "."; line = reader.ReadLine())
                         {
-                            data.AppendLine(line);
+                            data.Append(line).Append("\r\n");
                         }
                     }
                     writer.WriteLine("250 ok");
