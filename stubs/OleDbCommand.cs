@@ -8,13 +8,14 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbParameter
     {
+        /// <summary>
+        /// The name is not kept: Jet binds by position.
+        /// </summary>
         public OleDbParameter(string name, object value)
         {
-            ParameterName = name;
             Value = value;
         }
 
-        public string ParameterName { get; set; }
         public object Value { get; set; }
     }
 
