@@ -49,7 +49,10 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            return new OleDbDataReader(ToSqlite().ExecuteReader(behavior), CommandText);
+            // The reader closes the connection itself: SQLite's CloseConnection re-enters Close and
+            // fails when the connection is closed under an open reader, which Jet allows.
+            bool closeConnection = (behavior & CommandBehavior.CloseConnection) != 0;
+            return new OleDbDataReader(ToSqlite().ExecuteReader(behavior & ~CommandBehavior.CloseConnection), CommandText, closeConnection ? connection : null);
         }
 
         /// <summary>

@@ -10,11 +10,13 @@ namespace System.Data.OleDb
     {
         private readonly SqliteDataReader inner;
         private readonly string commandText;
+        private readonly OleDbConnection connection;
 
-        internal OleDbDataReader(SqliteDataReader inner, string commandText)
+        internal OleDbDataReader(SqliteDataReader inner, string commandText, OleDbConnection connection)
         {
             this.inner = inner;
             this.commandText = commandText;
+            this.connection = connection;
         }
 
         public object this[int i] => GetValue(i);
@@ -92,8 +94,17 @@ namespace System.Data.OleDb
 
         public bool Read() => inner.Read();
         public bool IsClosed => inner.IsClosed;
-        public void Close() => inner.Close();
-        public void Dispose() => inner.Dispose();
+        public void Close()
+        {
+            inner.Close();
+            connection?.Close();
+        }
+
+        public void Dispose()
+        {
+            inner.Dispose();
+            connection?.Close();
+        }
         public int FieldCount => inner.FieldCount;
         public int Depth => inner.Depth;
         public int RecordsAffected => inner.RecordsAffected;

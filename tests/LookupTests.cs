@@ -1,3 +1,4 @@
+using System;
 using BLL;
 using Models;
 using Xunit;
@@ -57,6 +58,10 @@ namespace BackEnd.Tests
             Assert.Equal(3, bll.AddZz_AdminStatesGetIdentity(new Zz_AdminStates(3, 3, "锁定")));
             Assert.Equal("停用", bll.GetAllZz_AdminStatesIList()[1].AdminStatesName);
             Assert.Equal(3, bll.GetAllZz_AdminStatesDataSet().Tables[0].Rows.Count);
+
+            // A row that cannot be built is an error for the caller, not a shorter list.
+            Execute("insert into zz_AdminStates (AdminStatesName) values ('无编号')");
+            Assert.Throws<FormatException>(() => bll.GetAllZz_AdminStatesIList());
         }
     }
 }

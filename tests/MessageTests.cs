@@ -60,6 +60,10 @@ namespace BackEnd.Tests
             Assert.Equal("策略", listed.ZServerType.ServersName);
             Assert.Equal("2.0 版", listed.ZServerVer.ServersVerName);
             Assert.Single(messages.GetAllZz_MessageDataSet().Tables[0].Rows);
+
+            // A row with no IssuanceTime cannot be read: the error reaches the caller, not a shorter list.
+            Execute("insert into zz_Message (UID, ServersTypeId, ServersVerId, MessageStates) values ('a@localhost', 3, 2, 1)");
+            Assert.Throws<InvalidCastException>(() => messages.GetAllZz_MessageIList());
         }
 
         [Fact]
@@ -76,6 +80,9 @@ namespace BackEnd.Tests
             Assert.Equal("置顶", pinned[0].Z_MessageStates.MessageStateName);
             Assert.Equal("角色扮演", pinned[0].ZServerType.ServersName);
             Assert.Equal("2.0 版", pinned[0].ZServerVer.ServersVerName);
+
+            Execute("insert into zz_Message (UID, ServersTypeId, ServersVerId, MessageStates) values ('a@localhost', 1, 2, 2)");
+            Assert.Throws<InvalidCastException>(() => messages.GetAllZz_MessageIListByTypeId(1, 2));
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace AccessDAL
         {
             // The connection is not disposed here. CommandBehavior.CloseConnection closes it when
             // the caller closes or disposes the returned reader, so every caller must do that.
-            // Exceptions are not caught here and reach the caller.
+            // When the query throws, the connection is closed here and the exception reaches the caller.
             OleDbConnection conn = new OleDbConnection(StrCon);
             OleDbCommand cmd = new OleDbCommand(sql, conn);
             cmd.CommandType = CommandType.Text;
@@ -35,7 +35,16 @@ namespace AccessDAL
                 cmd.Parameters.AddRange(parms);   //添加参数
             }
             conn.Open(); //打开数据链接
-            OleDbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            OleDbDataReader dr;
+            try
+            {
+                dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
             cmd.Parameters.Clear(); //承载参数集合的对象进行重置
             return dr;
         }
@@ -53,7 +62,7 @@ namespace AccessDAL
         public static DataSet GetDataSet(string sql, OleDbParameter[] parms)
         {
             DataSet ds = new DataSet();
-            // Returns an empty DataSet when anything throws.
+            // Exceptions are passed on to the caller.
             try
             {
                 using (OleDbConnection conn = new OleDbConnection(StrCon))
@@ -75,6 +84,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return ds;
         }
@@ -164,8 +174,8 @@ namespace AccessDAL
         /// </summary>
         public static bool CheckUser(string sql, OleDbParameter[] parms)
         {
-            // True only when the query returns at least one row. No rows and any exception both
-            // give false.
+            // True only when the query returns at least one row, false when there is none. An
+            // exception is passed on to the caller.
             bool Result = false;   //设置最终返回变量 
             OleDbConnection conn = null;  //声明OleDb连接
             try
@@ -192,6 +202,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return Result;     //返回是否有值
         }

@@ -55,6 +55,7 @@ namespace AccessDAL
             catch (Exception e)
             {
                 string a = e.Message;
+                throw;
             }
 
             return list;
@@ -79,6 +80,7 @@ namespace AccessDAL
             catch (Exception e)
             {
                 string a = e.Message;
+                throw;
             }
             return list;
         }
@@ -106,6 +108,7 @@ namespace AccessDAL
             catch (Exception e)
             {
                 string a = e.Message;
+                throw;
             }
             return item;
         }

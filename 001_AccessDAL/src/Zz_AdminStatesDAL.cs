@@ -39,6 +39,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return list;
         }

@@ -33,7 +33,7 @@ namespace AccessDAL
             IList<Zz_Message> list = new List<Zz_Message>();
             Zz_Message item = null;
             // A null ServersTypeId, ServersVerId or IssuanceTime makes int.Parse or the DateTime
-            // cast throw. The catch then stops reading and returns only the earlier rows.
+            // cast throw, and the catch passes the exception on to the caller.
             try
             {
                 using (OleDbDataReader dr = AccessHelper.GetReader(sql))
@@ -63,6 +63,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return list;
         }
@@ -125,6 +126,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return list;
         }
@@ -207,7 +209,7 @@ namespace AccessDAL
         {
             // Matches on both uid and the exact IssuanceTime, so the same user posting at a
             // different moment is not found. Returns true when a matching row exists, and false
-            // when none exists or the query fails.
+            // when none exists; a failing query throws.
             string sql = "select uid from zz_message where uid=@uid and IssuanceTime=@IssuanceTime";
             OleDbParameter[] parms = new OleDbParameter[]{
 					new OleDbParameter("@UID",uid),

@@ -35,6 +35,7 @@ namespace AccessDAL
 			catch(Exception e)
 			{
 				string a=e.Message;
+				throw;
 			}
 			return list;
 		}

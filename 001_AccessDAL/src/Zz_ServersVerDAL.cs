@@ -26,8 +26,7 @@ namespace AccessDAL
             string sql = "select * from zz_ServersVer";
             IList<Zz_ServersVer> list = new List<Zz_ServersVer>();
             Zz_ServersVer item = null;
-            // Any exception is swallowed, so a failure returns the rows read before it, or an
-            // empty list. An empty table looks the same.
+            // Any exception is passed on to the caller, so an empty list means an empty table.
             try
             {
                 using (OleDbDataReader dr = AccessHelper.GetReader(sql))
@@ -43,6 +42,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return list;
         }

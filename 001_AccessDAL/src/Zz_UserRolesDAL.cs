@@ -26,8 +26,7 @@ namespace AccessDAL
             string sql = "select * from zz_UserRoles";
             IList<Zz_UserRoles> list = new List<Zz_UserRoles>();
             Zz_UserRoles item = null;
-            // Any exception is swallowed, so a failure returns the rows read before it, or an
-            // empty list. An empty table looks the same.
+            // Any exception is passed on to the caller, so an empty list means an empty table.
             try
             {
                 using (OleDbDataReader dr = AccessHelper.GetReader(sql))
@@ -43,6 +42,7 @@ namespace AccessDAL
             catch (Exception exp)
             {
                 string err = exp.Message;
+                throw;
             }
             return list;
         }

@@ -99,6 +99,7 @@ namespace AccessDAL
             catch (Exception e)
             {
                 string a = e.Message;
+                throw;
             }
             if (zzModels != null)
             {
@@ -271,6 +272,7 @@ namespace AccessDAL
             catch (Exception e)
             {
                 string a = e.Message;
+                throw;
             }
             return list;
         }
