@@ -100,11 +100,7 @@ namespace System.Data.OleDb
             connection?.Close();
         }
 
-        public void Dispose()
-        {
-            inner.Dispose();
-            connection?.Close();
-        }
+        public void Dispose() => Close();
         public int FieldCount => inner.FieldCount;
         public int Depth => inner.Depth;
         public int RecordsAffected => inner.RecordsAffected;
