@@ -8,15 +8,11 @@ namespace WebValidates {
         private byte[] _CryptKey;
         private string _CryptText;
         public string Decrypt() {
-            var encText = CryptText;
-            var encKey = CryptKey;
-            var encIV = CryptIV;
-
-            var buffer = Convert.FromBase64String(encText);
+            var buffer = Convert.FromBase64String(CryptText);
             var pRij = new RijndaelManaged();
             var mStream = new MemoryStream();
             var pCrypt =
-                new CryptoStream(mStream, pRij.CreateDecryptor(encKey, encIV),
+                new CryptoStream(mStream, pRij.CreateDecryptor(CryptKey, CryptIV),
                     CryptoStreamMode.Write);
 
             pCrypt.Write(buffer, 0, buffer.Length);
@@ -29,17 +25,13 @@ namespace WebValidates {
 
         public string Encrypt()
         {
-            var encText = CryptText;
-            var encKey = CryptKey;
-            var encIV = CryptIV;
-
-            var buffer = System.Text.Encoding.UTF8.GetBytes(encText);
+            var buffer = System.Text.Encoding.UTF8.GetBytes(CryptText);
             // Defaults to CBC with PKCS7 padding, so the IV must be 16 bytes and the key 16, 24 or
             // 32.
             var pRij = new RijndaelManaged();
             var mStream = new MemoryStream();
             var pCrypt =
-                new CryptoStream(mStream,pRij.CreateEncryptor(encKey, encIV),
+                new CryptoStream(mStream,pRij.CreateEncryptor(CryptKey, CryptIV),
                     CryptoStreamMode.Write);
 
             pCrypt.Write(buffer, 0, buffer.Length);
